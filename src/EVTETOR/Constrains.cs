@@ -1,0 +1,10 @@
+namespace EVTETOR
+{
+    public class Constrains
+    {
+        /// <summary>
+        /// The level ceiling used in MyGameManager.onWin.
+        /// </summary>
+        public static int maxlevel = 1755;
+    }
+}
