@@ -24,8 +24,8 @@ public class MyGameManager : MonoBehaviour
     public void onWin()
     {
         uiGamePlay.showPanelWin();
-        // With maxlevel 1755 a stored 1755 still passes, so progress can reach 1756 at most.
-        if(DataGame.getI_PlayPref(DataGame.levelmax) <= Constrains.maxlevel)
+        // Progress stops at maxlevel.
+        if(DataGame.getI_PlayPref(DataGame.levelmax) < Constrains.maxlevel)
             DataGame.setI_PlayPref(DataGame.levelmax, DataGame.getI_PlayPref(DataGame.levelmax) + 1);
         AdmobControl.showInterstitial();
     }

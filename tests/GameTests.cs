@@ -61,12 +61,14 @@ public class GameTests
     }
 
     [Fact]
-    public void winShowsLevelWonRaisesLevelAndShowsAds()
+    public void winShowsLevelWonRaisesLevelUpToMaxlevelAndShowsAds()
     {
         Assert.Contains("PanelWin open = 0\nWinText: Level 1\nStopped music\nInterstitial shown", start("play", "win"));
         Assert.False(Utils.gamerun);
         Assert.Equal(2, DataGame.getI_PlayPref(DataGame.levelmax));
+        DataGame.setI_PlayPref(DataGame.levelmax, Constrains.maxlevel);
         Program.command("win");
+        Assert.Equal(Constrains.maxlevel, DataGame.getI_PlayPref(DataGame.levelmax));
         Assert.Equal(2, Regex.Matches(output.ToString(), "Interstitial shown").Count);
     }
 
