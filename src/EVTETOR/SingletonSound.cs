@@ -55,12 +55,10 @@ namespace EVTETOR
             // numberMaxMusicBackground must not exceed lstClip.Length, or lstClip[i] throws.
             for (int i = 0; i < numberMaxMusicBackground; i++)
             {
-                lstSound[i] = new AudioSource();
                 lstSound[i] = AddAudio(true, lstClip[i]);
             }
             for (int i = numberMaxMusicBackground; i < lstClip.Length; i++)
             {
-                lstSound[i] = new AudioSource();
                 lstSound[i] = AddAudio(false, lstClip[i]);
             }
         }
