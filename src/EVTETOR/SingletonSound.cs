@@ -75,7 +75,7 @@ namespace EVTETOR
         public void playMusicGameLevel()
         {
             // The stored sound flag is 0 or 1, so it mutes or plays at full volume.
-            lstSound[0].volume = (float)DataGame.getI_PlayPref(DataGame.sound);
+            lstSound[0].volume = DataGame.getI_PlayPref(DataGame.sound);
             lstSound[0].Play();
 
         }
@@ -94,13 +94,13 @@ namespace EVTETOR
         /// </summary>
         public void playSoundClick()
         {
-            lstSound[1].volume = (float)DataGame.getI_PlayPref(DataGame.sound);
+            lstSound[1].volume = DataGame.getI_PlayPref(DataGame.sound);
             lstSound[1].Play();
         }
 
         public void playSoundLose()
         {
-            lstSound[2].volume = (float)DataGame.getI_PlayPref(DataGame.sound);
+            lstSound[2].volume = DataGame.getI_PlayPref(DataGame.sound);
             lstSound[2].Play();
         }
 
